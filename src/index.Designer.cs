@@ -20,6 +20,619 @@ namespace USB_to_PC_Test_Card
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.groupBox1 = new GroupBox();
+            this.StatusBox_txtbx = new TextBox();
+            this.Connected = new Label();
+            this.PushbuttonState_lbl = new Label();
+            this.ToggleLEDs_btn = new Button();
+            this.label25 = new Label();
+            this.label32 = new Label();
+            this.label27 = new Label();
+            this.label26 = new Label();
+            this.hi = new Label();
+            this.lo = new Label();
+            this.all = new Label();
+            this.hb1 = new Label();
+            this.hb2 = new Label();
+            this.hb3 = new Label();
+            this.ot = new Label();
+            this.groupBox2 = new GroupBox();
+            this.btnStartSend = new Button();
+            this.btnStop = new Button();
+            this.btnSendOneShot = new Button();
+            this.cbClockSelect = new ComboBox();
+            this.groupBox3 = new GroupBox();
+            this.knobControl1 = new KnobControl.KnobControl();
+            this.groupBox4 = new GroupBox();
+            this.cbPresetSelect = new ComboBox();
+            this.button12 = new Button();
+            this.cbTrig1 = new CheckBox();
+            this.t1Trig1 = new TextBox();
+            this.t2Trig1 = new TextBox();
+            this.t3Trig1 = new TextBox();
+            this.t4Trig1 = new TextBox();
+            this.cbTrig2 = new CheckBox();
+            this.t1Trig2 = new TextBox();
+            this.t2Trig2 = new TextBox();
+            this.t3Trig2 = new TextBox();
+            this.t4Trig2 = new TextBox();
+            this.cbTrig3 = new CheckBox();
+            this.t1Trig3 = new TextBox();
+            this.t2Trig3 = new TextBox();
+            this.t3Trig3 = new TextBox();
+            this.t4Trig3 = new TextBox();
+            this.cbTrig4 = new CheckBox();
+            this.t1Trig4 = new TextBox();
+            this.t2Trig4 = new TextBox();
+            this.t3Trig4 = new TextBox();
+            this.t4Trig4 = new TextBox();
+            this.cbTrig5 = new CheckBox();
+            this.t1Trig5 = new TextBox();
+            this.t2Trig5 = new TextBox();
+            this.t3Trig5 = new TextBox();
+            this.t4Trig5 = new TextBox();
+            this.cbTrig6 = new CheckBox();
+            this.t1Trig6 = new TextBox();
+            this.t2Trig6 = new TextBox();
+            this.t3Trig6 = new TextBox();
+            this.t4Trig6 = new TextBox();
+            this.cbTrig7 = new CheckBox();
+            this.t1Trig7 = new TextBox();
+            this.t2Trig7 = new TextBox();
+            this.t3Trig7 = new TextBox();
+            this.t4Trig7 = new TextBox();
+            this.cbTrig8 = new CheckBox();
+            this.t1Trig8 = new TextBox();
+            this.t2Trig8 = new TextBox();
+            this.t3Trig8 = new TextBox();
+            this.t4Trig8 = new TextBox();
+            this.gbOptions = new GroupBox();
+            this.rbContinuous = new RadioButton();
+            this.rbRepeat = new RadioButton();
+            this.rbOneShot = new RadioButton();
+            this.repeatValue = new TextBox();
+            this.label1 = new Label();
+            this.FormUpdateTimer = new System.Windows.Forms.Timer(this.components);
+            this.inbuffUPDATE = new System.Windows.Forms.Timer(this.components);
+            this.ReadWriteThread = new System.ComponentModel.BackgroundWorker();
+            this.groupBox1.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.gbOptions.SuspendLayout();
+            this.SuspendLayout();
+            // groupBox1
+            this.groupBox1.Controls.Add(this.StatusBox_txtbx);
+            this.groupBox1.Controls.Add(this.Connected);
+            this.groupBox1.Controls.Add(this.PushbuttonState_lbl);
+            this.groupBox1.Controls.Add(this.ToggleLEDs_btn);
+            this.groupBox1.Controls.Add(this.label25);
+            this.groupBox1.Controls.Add(this.label32);
+            this.groupBox1.Controls.Add(this.label27);
+            this.groupBox1.Controls.Add(this.label26);
+            this.groupBox1.Controls.Add(this.hi);
+            this.groupBox1.Controls.Add(this.lo);
+            this.groupBox1.Controls.Add(this.all);
+            this.groupBox1.Controls.Add(this.hb1);
+            this.groupBox1.Controls.Add(this.hb2);
+            this.groupBox1.Controls.Add(this.hb3);
+            this.groupBox1.Controls.Add(this.ot);
+            this.groupBox1.Location = new System.Drawing.Point(12, 12);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(460, 130);
+            this.groupBox1.Text = "Card";
+            this.StatusBox_txtbx.Location = new System.Drawing.Point(10, 20);
+            this.StatusBox_txtbx.Name = "StatusBox_txtbx";
+            this.StatusBox_txtbx.Size = new System.Drawing.Size(440, 20);
+            this.StatusBox_txtbx.ReadOnly = true;
+            this.Connected.Location = new System.Drawing.Point(10, 50);
+            this.Connected.Name = "Connected";
+            this.Connected.Size = new System.Drawing.Size(110, 20);
+            this.Connected.Text = "Not Connected";
+            this.PushbuttonState_lbl.Location = new System.Drawing.Point(125, 50);
+            this.PushbuttonState_lbl.Name = "PushbuttonState_lbl";
+            this.PushbuttonState_lbl.Size = new System.Drawing.Size(215, 20);
+            this.PushbuttonState_lbl.Text = "Pushbutton State: Unknown";
+            this.ToggleLEDs_btn.Location = new System.Drawing.Point(350, 45);
+            this.ToggleLEDs_btn.Name = "ToggleLEDs_btn";
+            this.ToggleLEDs_btn.Size = new System.Drawing.Size(100, 25);
+            this.ToggleLEDs_btn.Text = "Toggle LEDs";
+            this.ToggleLEDs_btn.Click += new System.EventHandler(this.ToggleLEDs_btn_Click);
+            this.label25.Location = new System.Drawing.Point(10, 78);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(105, 20);
+            this.label25.Text = "ADC:";
+            this.label32.Location = new System.Drawing.Point(120, 78);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(105, 20);
+            this.label32.Text = "OC:";
+            this.label27.Location = new System.Drawing.Point(230, 78);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(105, 20);
+            this.label27.Text = "3V:";
+            this.label26.Location = new System.Drawing.Point(340, 78);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(105, 20);
+            this.label26.Text = "15V:";
+            this.hi.Location = new System.Drawing.Point(10, 102);
+            this.hi.Name = "hi";
+            this.hi.Size = new System.Drawing.Size(58, 20);
+            this.hi.Text = "HI";
+            this.hi.BorderStyle = BorderStyle.FixedSingle;
+            this.hi.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lo.Location = new System.Drawing.Point(73, 102);
+            this.lo.Name = "lo";
+            this.lo.Size = new System.Drawing.Size(58, 20);
+            this.lo.Text = "LO";
+            this.lo.BorderStyle = BorderStyle.FixedSingle;
+            this.lo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.all.Location = new System.Drawing.Point(136, 102);
+            this.all.Name = "all";
+            this.all.Size = new System.Drawing.Size(58, 20);
+            this.all.Text = "ALL";
+            this.all.BorderStyle = BorderStyle.FixedSingle;
+            this.all.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.hb1.Location = new System.Drawing.Point(199, 102);
+            this.hb1.Name = "hb1";
+            this.hb1.Size = new System.Drawing.Size(58, 20);
+            this.hb1.Text = "HB1";
+            this.hb1.BorderStyle = BorderStyle.FixedSingle;
+            this.hb1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.hb2.Location = new System.Drawing.Point(262, 102);
+            this.hb2.Name = "hb2";
+            this.hb2.Size = new System.Drawing.Size(58, 20);
+            this.hb2.Text = "HB2";
+            this.hb2.BorderStyle = BorderStyle.FixedSingle;
+            this.hb2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.hb3.Location = new System.Drawing.Point(325, 102);
+            this.hb3.Name = "hb3";
+            this.hb3.Size = new System.Drawing.Size(58, 20);
+            this.hb3.Text = "HB3";
+            this.hb3.BorderStyle = BorderStyle.FixedSingle;
+            this.hb3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.ot.Location = new System.Drawing.Point(388, 102);
+            this.ot.Name = "ot";
+            this.ot.Size = new System.Drawing.Size(58, 20);
+            this.ot.Text = "OT";
+            this.ot.BorderStyle = BorderStyle.FixedSingle;
+            this.ot.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // groupBox2
+            this.groupBox2.Controls.Add(this.btnStartSend);
+            this.groupBox2.Controls.Add(this.btnStop);
+            this.groupBox2.Controls.Add(this.btnSendOneShot);
+            this.groupBox2.Controls.Add(this.cbClockSelect);
+            this.groupBox2.Location = new System.Drawing.Point(480, 12);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(230, 130);
+            this.groupBox2.Text = "Run and clock";
+            this.btnStartSend.Location = new System.Drawing.Point(10, 20);
+            this.btnStartSend.Name = "btnStartSend";
+            this.btnStartSend.Size = new System.Drawing.Size(100, 25);
+            this.btnStartSend.Text = "Start";
+            this.btnStartSend.Click += new System.EventHandler(this.btnStartSend_Click);
+            this.btnStop.Location = new System.Drawing.Point(120, 20);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new System.Drawing.Size(100, 25);
+            this.btnStop.Text = "Stop";
+            this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
+            this.btnSendOneShot.Location = new System.Drawing.Point(10, 52);
+            this.btnSendOneShot.Name = "btnSendOneShot";
+            this.btnSendOneShot.Size = new System.Drawing.Size(100, 25);
+            this.btnSendOneShot.Text = "One Shot";
+            this.btnSendOneShot.Click += new System.EventHandler(this.btnSendOneShot_Click);
+            this.cbClockSelect.Location = new System.Drawing.Point(10, 92);
+            this.cbClockSelect.Name = "cbClockSelect";
+            this.cbClockSelect.Size = new System.Drawing.Size(210, 21);
+            this.cbClockSelect.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbClockSelect.Items.AddRange(new object[] {
+            "Clock 0",
+            "Clock 1",
+            "Clock 2",
+            "Clock 3",
+            "Clock 4"});
+            this.cbClockSelect.SelectedIndexChanged += new System.EventHandler(this.cbClockSelect_SelectedIndexChanged);
+            // groupBox3
+            this.groupBox3.Controls.Add(this.knobControl1);
+            this.groupBox3.Location = new System.Drawing.Point(718, 12);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(250, 130);
+            this.groupBox3.Text = "Temperature resistance";
+            this.knobControl1.Location = new System.Drawing.Point(10, 20);
+            this.knobControl1.Name = "knobControl1";
+            this.knobControl1.Size = new System.Drawing.Size(230, 45);
+            this.knobControl1.Maximum = 11;
+            this.knobControl1.ValueChanged += new System.EventHandler(this.knobControl1_ValueChanged);
+            // groupBox4
+            this.groupBox4.Controls.Add(this.cbPresetSelect);
+            this.groupBox4.Controls.Add(this.button12);
+            this.groupBox4.Controls.Add(this.cbTrig1);
+            this.groupBox4.Controls.Add(this.t1Trig1);
+            this.groupBox4.Controls.Add(this.t2Trig1);
+            this.groupBox4.Controls.Add(this.t3Trig1);
+            this.groupBox4.Controls.Add(this.t4Trig1);
+            this.groupBox4.Controls.Add(this.cbTrig2);
+            this.groupBox4.Controls.Add(this.t1Trig2);
+            this.groupBox4.Controls.Add(this.t2Trig2);
+            this.groupBox4.Controls.Add(this.t3Trig2);
+            this.groupBox4.Controls.Add(this.t4Trig2);
+            this.groupBox4.Controls.Add(this.cbTrig3);
+            this.groupBox4.Controls.Add(this.t1Trig3);
+            this.groupBox4.Controls.Add(this.t2Trig3);
+            this.groupBox4.Controls.Add(this.t3Trig3);
+            this.groupBox4.Controls.Add(this.t4Trig3);
+            this.groupBox4.Controls.Add(this.cbTrig4);
+            this.groupBox4.Controls.Add(this.t1Trig4);
+            this.groupBox4.Controls.Add(this.t2Trig4);
+            this.groupBox4.Controls.Add(this.t3Trig4);
+            this.groupBox4.Controls.Add(this.t4Trig4);
+            this.groupBox4.Controls.Add(this.cbTrig5);
+            this.groupBox4.Controls.Add(this.t1Trig5);
+            this.groupBox4.Controls.Add(this.t2Trig5);
+            this.groupBox4.Controls.Add(this.t3Trig5);
+            this.groupBox4.Controls.Add(this.t4Trig5);
+            this.groupBox4.Controls.Add(this.cbTrig6);
+            this.groupBox4.Controls.Add(this.t1Trig6);
+            this.groupBox4.Controls.Add(this.t2Trig6);
+            this.groupBox4.Controls.Add(this.t3Trig6);
+            this.groupBox4.Controls.Add(this.t4Trig6);
+            this.groupBox4.Controls.Add(this.cbTrig7);
+            this.groupBox4.Controls.Add(this.t1Trig7);
+            this.groupBox4.Controls.Add(this.t2Trig7);
+            this.groupBox4.Controls.Add(this.t3Trig7);
+            this.groupBox4.Controls.Add(this.t4Trig7);
+            this.groupBox4.Controls.Add(this.cbTrig8);
+            this.groupBox4.Controls.Add(this.t1Trig8);
+            this.groupBox4.Controls.Add(this.t2Trig8);
+            this.groupBox4.Controls.Add(this.t3Trig8);
+            this.groupBox4.Controls.Add(this.t4Trig8);
+            this.groupBox4.Controls.Add(this.gbOptions);
+            this.groupBox4.Controls.Add(this.label1);
+            this.groupBox4.Location = new System.Drawing.Point(12, 150);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(956, 290);
+            this.groupBox4.Text = "Triggers (times in decimal)";
+            this.cbPresetSelect.Location = new System.Drawing.Point(10, 20);
+            this.cbPresetSelect.Name = "cbPresetSelect";
+            this.cbPresetSelect.Size = new System.Drawing.Size(150, 21);
+            this.cbPresetSelect.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbPresetSelect.Items.AddRange(new object[] {
+            "Base",
+            "Test 1",
+            "Test 2",
+            "Test 3",
+            "Test 4",
+            "Test 5",
+            "Test 6",
+            "Test 7",
+            "Test 8",
+            "Test 9",
+            "Test 10",
+            "Test 11",
+            "Test 12",
+            "Test 13",
+            "Test 14"});
+            this.cbPresetSelect.SelectedIndexChanged += new System.EventHandler(this.cbPresetSelect_SelectedIndexChanged);
+            this.button12.Location = new System.Drawing.Point(170, 19);
+            this.button12.Name = "button12";
+            this.button12.Size = new System.Drawing.Size(75, 23);
+            this.button12.Text = "Set";
+            this.button12.Click += new System.EventHandler(this.button12_Click);
+            this.cbTrig1.Location = new System.Drawing.Point(10, 52);
+            this.cbTrig1.Name = "cbTrig1";
+            this.cbTrig1.Size = new System.Drawing.Size(90, 20);
+            this.cbTrig1.Text = "Trigger 1";
+            this.t1Trig1.Location = new System.Drawing.Point(105, 52);
+            this.t1Trig1.Name = "t1Trig1";
+            this.t1Trig1.Size = new System.Drawing.Size(50, 20);
+            this.t1Trig1.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t2Trig1.Location = new System.Drawing.Point(165, 52);
+            this.t2Trig1.Name = "t2Trig1";
+            this.t2Trig1.Size = new System.Drawing.Size(50, 20);
+            this.t2Trig1.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t3Trig1.Location = new System.Drawing.Point(225, 52);
+            this.t3Trig1.Name = "t3Trig1";
+            this.t3Trig1.Size = new System.Drawing.Size(50, 20);
+            this.t3Trig1.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t4Trig1.Location = new System.Drawing.Point(285, 52);
+            this.t4Trig1.Name = "t4Trig1";
+            this.t4Trig1.Size = new System.Drawing.Size(50, 20);
+            this.t4Trig1.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.cbTrig2.Location = new System.Drawing.Point(10, 77);
+            this.cbTrig2.Name = "cbTrig2";
+            this.cbTrig2.Size = new System.Drawing.Size(90, 20);
+            this.cbTrig2.Text = "Trigger 2";
+            this.t1Trig2.Location = new System.Drawing.Point(105, 77);
+            this.t1Trig2.Name = "t1Trig2";
+            this.t1Trig2.Size = new System.Drawing.Size(50, 20);
+            this.t1Trig2.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t2Trig2.Location = new System.Drawing.Point(165, 77);
+            this.t2Trig2.Name = "t2Trig2";
+            this.t2Trig2.Size = new System.Drawing.Size(50, 20);
+            this.t2Trig2.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t3Trig2.Location = new System.Drawing.Point(225, 77);
+            this.t3Trig2.Name = "t3Trig2";
+            this.t3Trig2.Size = new System.Drawing.Size(50, 20);
+            this.t3Trig2.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t4Trig2.Location = new System.Drawing.Point(285, 77);
+            this.t4Trig2.Name = "t4Trig2";
+            this.t4Trig2.Size = new System.Drawing.Size(50, 20);
+            this.t4Trig2.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.cbTrig3.Location = new System.Drawing.Point(10, 102);
+            this.cbTrig3.Name = "cbTrig3";
+            this.cbTrig3.Size = new System.Drawing.Size(90, 20);
+            this.cbTrig3.Text = "Trigger 3";
+            this.t1Trig3.Location = new System.Drawing.Point(105, 102);
+            this.t1Trig3.Name = "t1Trig3";
+            this.t1Trig3.Size = new System.Drawing.Size(50, 20);
+            this.t1Trig3.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t2Trig3.Location = new System.Drawing.Point(165, 102);
+            this.t2Trig3.Name = "t2Trig3";
+            this.t2Trig3.Size = new System.Drawing.Size(50, 20);
+            this.t2Trig3.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t3Trig3.Location = new System.Drawing.Point(225, 102);
+            this.t3Trig3.Name = "t3Trig3";
+            this.t3Trig3.Size = new System.Drawing.Size(50, 20);
+            this.t3Trig3.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t4Trig3.Location = new System.Drawing.Point(285, 102);
+            this.t4Trig3.Name = "t4Trig3";
+            this.t4Trig3.Size = new System.Drawing.Size(50, 20);
+            this.t4Trig3.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.cbTrig4.Location = new System.Drawing.Point(10, 127);
+            this.cbTrig4.Name = "cbTrig4";
+            this.cbTrig4.Size = new System.Drawing.Size(90, 20);
+            this.cbTrig4.Text = "Trigger 4";
+            this.t1Trig4.Location = new System.Drawing.Point(105, 127);
+            this.t1Trig4.Name = "t1Trig4";
+            this.t1Trig4.Size = new System.Drawing.Size(50, 20);
+            this.t1Trig4.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t2Trig4.Location = new System.Drawing.Point(165, 127);
+            this.t2Trig4.Name = "t2Trig4";
+            this.t2Trig4.Size = new System.Drawing.Size(50, 20);
+            this.t2Trig4.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t3Trig4.Location = new System.Drawing.Point(225, 127);
+            this.t3Trig4.Name = "t3Trig4";
+            this.t3Trig4.Size = new System.Drawing.Size(50, 20);
+            this.t3Trig4.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t4Trig4.Location = new System.Drawing.Point(285, 127);
+            this.t4Trig4.Name = "t4Trig4";
+            this.t4Trig4.Size = new System.Drawing.Size(50, 20);
+            this.t4Trig4.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.cbTrig5.Location = new System.Drawing.Point(10, 152);
+            this.cbTrig5.Name = "cbTrig5";
+            this.cbTrig5.Size = new System.Drawing.Size(90, 20);
+            this.cbTrig5.Text = "Trigger 5";
+            this.t1Trig5.Location = new System.Drawing.Point(105, 152);
+            this.t1Trig5.Name = "t1Trig5";
+            this.t1Trig5.Size = new System.Drawing.Size(50, 20);
+            this.t1Trig5.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t2Trig5.Location = new System.Drawing.Point(165, 152);
+            this.t2Trig5.Name = "t2Trig5";
+            this.t2Trig5.Size = new System.Drawing.Size(50, 20);
+            this.t2Trig5.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t3Trig5.Location = new System.Drawing.Point(225, 152);
+            this.t3Trig5.Name = "t3Trig5";
+            this.t3Trig5.Size = new System.Drawing.Size(50, 20);
+            this.t3Trig5.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t4Trig5.Location = new System.Drawing.Point(285, 152);
+            this.t4Trig5.Name = "t4Trig5";
+            this.t4Trig5.Size = new System.Drawing.Size(50, 20);
+            this.t4Trig5.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.cbTrig6.Location = new System.Drawing.Point(10, 177);
+            this.cbTrig6.Name = "cbTrig6";
+            this.cbTrig6.Size = new System.Drawing.Size(90, 20);
+            this.cbTrig6.Text = "Trigger 6";
+            this.t1Trig6.Location = new System.Drawing.Point(105, 177);
+            this.t1Trig6.Name = "t1Trig6";
+            this.t1Trig6.Size = new System.Drawing.Size(50, 20);
+            this.t1Trig6.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t2Trig6.Location = new System.Drawing.Point(165, 177);
+            this.t2Trig6.Name = "t2Trig6";
+            this.t2Trig6.Size = new System.Drawing.Size(50, 20);
+            this.t2Trig6.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t3Trig6.Location = new System.Drawing.Point(225, 177);
+            this.t3Trig6.Name = "t3Trig6";
+            this.t3Trig6.Size = new System.Drawing.Size(50, 20);
+            this.t3Trig6.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t4Trig6.Location = new System.Drawing.Point(285, 177);
+            this.t4Trig6.Name = "t4Trig6";
+            this.t4Trig6.Size = new System.Drawing.Size(50, 20);
+            this.t4Trig6.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.cbTrig7.Location = new System.Drawing.Point(10, 202);
+            this.cbTrig7.Name = "cbTrig7";
+            this.cbTrig7.Size = new System.Drawing.Size(90, 20);
+            this.cbTrig7.Text = "Trigger 7";
+            this.t1Trig7.Location = new System.Drawing.Point(105, 202);
+            this.t1Trig7.Name = "t1Trig7";
+            this.t1Trig7.Size = new System.Drawing.Size(50, 20);
+            this.t1Trig7.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t2Trig7.Location = new System.Drawing.Point(165, 202);
+            this.t2Trig7.Name = "t2Trig7";
+            this.t2Trig7.Size = new System.Drawing.Size(50, 20);
+            this.t2Trig7.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t3Trig7.Location = new System.Drawing.Point(225, 202);
+            this.t3Trig7.Name = "t3Trig7";
+            this.t3Trig7.Size = new System.Drawing.Size(50, 20);
+            this.t3Trig7.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t4Trig7.Location = new System.Drawing.Point(285, 202);
+            this.t4Trig7.Name = "t4Trig7";
+            this.t4Trig7.Size = new System.Drawing.Size(50, 20);
+            this.t4Trig7.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.cbTrig8.Location = new System.Drawing.Point(10, 227);
+            this.cbTrig8.Name = "cbTrig8";
+            this.cbTrig8.Size = new System.Drawing.Size(90, 20);
+            this.cbTrig8.Text = "Trigger 8";
+            this.t1Trig8.Location = new System.Drawing.Point(105, 227);
+            this.t1Trig8.Name = "t1Trig8";
+            this.t1Trig8.Size = new System.Drawing.Size(50, 20);
+            this.t1Trig8.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t2Trig8.Location = new System.Drawing.Point(165, 227);
+            this.t2Trig8.Name = "t2Trig8";
+            this.t2Trig8.Size = new System.Drawing.Size(50, 20);
+            this.t2Trig8.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t3Trig8.Location = new System.Drawing.Point(225, 227);
+            this.t3Trig8.Name = "t3Trig8";
+            this.t3Trig8.Size = new System.Drawing.Size(50, 20);
+            this.t3Trig8.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            this.t4Trig8.Location = new System.Drawing.Point(285, 227);
+            this.t4Trig8.Name = "t4Trig8";
+            this.t4Trig8.Size = new System.Drawing.Size(50, 20);
+            this.t4Trig8.KeyPress += new KeyPressEventHandler(this.keypressValue);
+            // gbOptions
+            this.gbOptions.Controls.Add(this.rbContinuous);
+            this.gbOptions.Controls.Add(this.rbRepeat);
+            this.gbOptions.Controls.Add(this.rbOneShot);
+            this.gbOptions.Controls.Add(this.repeatValue);
+            this.gbOptions.Location = new System.Drawing.Point(400, 47);
+            this.gbOptions.Name = "gbOptions";
+            this.gbOptions.Size = new System.Drawing.Size(220, 100);
+            this.gbOptions.Text = "Options";
+            this.gbOptions.Enter += new System.EventHandler(this.gbOptions_Enter);
+            this.rbContinuous.Location = new System.Drawing.Point(10, 20);
+            this.rbContinuous.Name = "rbContinuous";
+            this.rbContinuous.Size = new System.Drawing.Size(100, 20);
+            this.rbContinuous.Text = "Continuous";
+            this.rbContinuous.Checked = true;
+            this.rbRepeat.Location = new System.Drawing.Point(10, 45);
+            this.rbRepeat.Name = "rbRepeat";
+            this.rbRepeat.Size = new System.Drawing.Size(100, 20);
+            this.rbRepeat.Text = "Repeat";
+            this.rbRepeat.CheckedChanged += new System.EventHandler(this.radioButton27_CheckedChanged);
+            this.rbOneShot.Location = new System.Drawing.Point(10, 70);
+            this.rbOneShot.Name = "rbOneShot";
+            this.rbOneShot.Size = new System.Drawing.Size(100, 20);
+            this.rbOneShot.Text = "One Shot";
+            this.repeatValue.Location = new System.Drawing.Point(115, 45);
+            this.repeatValue.Name = "repeatValue";
+            this.repeatValue.Size = new System.Drawing.Size(95, 20);
+            this.repeatValue.Enabled = false;
+            this.repeatValue.TextChanged += new System.EventHandler(this.repeatValue_TextChanged);
+            this.repeatValue.KeyPress += new KeyPressEventHandler(this.repeatValue_KeyPress);
+            this.label1.Location = new System.Drawing.Point(10, 258);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(936, 20);
+            this.label1.Text = "";
+            // 
+            // FormUpdateTimer
+            // 
+            this.FormUpdateTimer.Interval = 100;
+            this.FormUpdateTimer.Tick += new System.EventHandler(this.FormUpdateTimer_Tick);
+            // 
+            // inbuffUPDATE
+            // 
+            this.inbuffUPDATE.Interval = 100;
+            this.inbuffUPDATE.Tick += new System.EventHandler(this.inbuffUPDATE_Tick);
+            // 
+            // ReadWriteThread
+            // 
+            this.ReadWriteThread.DoWork += new System.ComponentModel.DoWorkEventHandler(this.ReadWriteThread_DoWork);
+            // 
+            // Index
+            // 
+            this.ClientSize = new System.Drawing.Size(980, 712);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.groupBox4);
+            this.Name = "Index";
+            this.Text = "USB to PC Test Card";
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox4.ResumeLayout(false);
+            this.gbOptions.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.ComponentModel.IContainer components = null;
+        private GroupBox groupBox1;
+        private TextBox StatusBox_txtbx;
+        private Label Connected;
+        private Label PushbuttonState_lbl;
+        private Button ToggleLEDs_btn;
+        private Label label25;
+        private Label label32;
+        private Label label27;
+        private Label label26;
+        private Label hi;
+        private Label lo;
+        private Label all;
+        private Label hb1;
+        private Label hb2;
+        private Label hb3;
+        private Label ot;
+        private GroupBox groupBox2;
+        private Button btnStartSend;
+        private Button btnStop;
+        private Button btnSendOneShot;
+        private ComboBox cbClockSelect;
+        private GroupBox groupBox3;
+        private KnobControl.KnobControl knobControl1;
+        private GroupBox groupBox4;
+        private ComboBox cbPresetSelect;
+        private Button button12;
+        private CheckBox cbTrig1;
+        private TextBox t1Trig1;
+        private TextBox t2Trig1;
+        private TextBox t3Trig1;
+        private TextBox t4Trig1;
+        private CheckBox cbTrig2;
+        private TextBox t1Trig2;
+        private TextBox t2Trig2;
+        private TextBox t3Trig2;
+        private TextBox t4Trig2;
+        private CheckBox cbTrig3;
+        private TextBox t1Trig3;
+        private TextBox t2Trig3;
+        private TextBox t3Trig3;
+        private TextBox t4Trig3;
+        private CheckBox cbTrig4;
+        private TextBox t1Trig4;
+        private TextBox t2Trig4;
+        private TextBox t3Trig4;
+        private TextBox t4Trig4;
+        private CheckBox cbTrig5;
+        private TextBox t1Trig5;
+        private TextBox t2Trig5;
+        private TextBox t3Trig5;
+        private TextBox t4Trig5;
+        private CheckBox cbTrig6;
+        private TextBox t1Trig6;
+        private TextBox t2Trig6;
+        private TextBox t3Trig6;
+        private TextBox t4Trig6;
+        private CheckBox cbTrig7;
+        private TextBox t1Trig7;
+        private TextBox t2Trig7;
+        private TextBox t3Trig7;
+        private TextBox t4Trig7;
+        private CheckBox cbTrig8;
+        private TextBox t1Trig8;
+        private TextBox t2Trig8;
+        private TextBox t3Trig8;
+        private TextBox t4Trig8;
+        private GroupBox gbOptions;
+        private RadioButton rbContinuous;
+        private RadioButton rbRepeat;
+        private RadioButton rbOneShot;
+        private TextBox repeatValue;
+        private Label label1;
+        private System.Windows.Forms.Timer FormUpdateTimer;
+        private System.Windows.Forms.Timer inbuffUPDATE;
+        private System.ComponentModel.BackgroundWorker ReadWriteThread;
+
         private void button12_Click(object sender, EventArgs e)
         {
             bool checkIt = true;
@@ -460,6 +1073,59 @@ namespace USB_to_PC_Test_Card
         private void button4_Click(object sender, EventArgs e)
         {
 
+        }
+
+        //Joins the mode byte and the eight 6-byte triggers into the 40 command and asks the worker to send it.
+        private void setTrigs(string mode, string trig1, string trig2, string trig3, string trig4, string trig5, string trig6, string trig7, string trig8)
+        {
+            triggerCMD = mode + " " + trig1 + " " + trig2 + " " + trig3 + " " + trig4 + " " + trig5 + " " + trig6 + " " + trig7 + " " + trig8;
+            setTriggers = true;
+        }
+
+        //Turns each decimal trigger time box into a two-digit hex token; an empty box gives FF.
+        private void startConvert()
+        {
+            t1HexTrig1 = timeHex(t1Trig1); t2HexTrig1 = timeHex(t2Trig1); t3HexTrig1 = timeHex(t3Trig1); t4HexTrig1 = timeHex(t4Trig1);
+            t1HexTrig2 = timeHex(t1Trig2); t2HexTrig2 = timeHex(t2Trig2); t3HexTrig2 = timeHex(t3Trig2); t4HexTrig2 = timeHex(t4Trig2);
+            t1HexTrig3 = timeHex(t1Trig3); t2HexTrig3 = timeHex(t2Trig3); t3HexTrig3 = timeHex(t3Trig3); t4HexTrig3 = timeHex(t4Trig3);
+            t1HexTrig4 = timeHex(t1Trig4); t2HexTrig4 = timeHex(t2Trig4); t3HexTrig4 = timeHex(t3Trig4); t4HexTrig4 = timeHex(t4Trig4);
+            t1HexTrig5 = timeHex(t1Trig5); t2HexTrig5 = timeHex(t2Trig5); t3HexTrig5 = timeHex(t3Trig5); t4HexTrig5 = timeHex(t4Trig5);
+            t1HexTrig6 = timeHex(t1Trig6); t2HexTrig6 = timeHex(t2Trig6); t3HexTrig6 = timeHex(t3Trig6); t4HexTrig6 = timeHex(t4Trig6);
+            t1HexTrig7 = timeHex(t1Trig7); t2HexTrig7 = timeHex(t2Trig7); t3HexTrig7 = timeHex(t3Trig7); t4HexTrig7 = timeHex(t4Trig7);
+            t1HexTrig8 = timeHex(t1Trig8); t2HexTrig8 = timeHex(t2Trig8); t3HexTrig8 = timeHex(t3Trig8); t4HexTrig8 = timeHex(t4Trig8);
+        }
+
+        private string timeHex(TextBox box)
+        {
+            if (box.Text == "")
+            {
+                return "FF";
+            }
+            return int.Parse(box.Text).ToString("X2");
+        }
+
+        //Lets only digits and control keys such as backspace into a decimal box.
+        private void keypressValue(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void ToggleLEDs_btn_Click(object sender, EventArgs e)
+        {
+            ToggleLEDsPending = true;
+        }
+
+        private void cbPresetSelect_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            presetSelect = true;
+        }
+
+        private void knobControl1_ValueChanged(object sender, EventArgs e)
+        {
+            TempResSel = true;
         }
     }
 }
