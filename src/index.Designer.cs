@@ -101,6 +101,49 @@ namespace USB_to_PC_Test_Card
             this.rbOneShot = new RadioButton();
             this.repeatValue = new TextBox();
             this.label1 = new Label();
+            this.groupBox5 = new GroupBox();
+            this.tbCustCMD = new TextBox();
+            this.btnSendCMD = new Button();
+            this.cbCustCMDlist = new ComboBox();
+            this.btnSendCMDlist = new Button();
+            this.groupBox6 = new GroupBox();
+            this.tbFreq = new TextBox();
+            this.tbDuty = new TextBox();
+            this.btnHVPWM = new Button();
+            this.btnTempPWM = new Button();
+            this.cbHVPWM = new CheckBox();
+            this.cbTempPWM = new CheckBox();
+            this.groupBox7 = new GroupBox();
+            this.tbNeg18Gain = new TextBox();
+            this.tbNeg18Chan = new TextBox();
+            this.btnNeg18 = new Button();
+            this.tbPos18Gain = new TextBox();
+            this.tbPos18Chan = new TextBox();
+            this.btnPos18 = new Button();
+            this.tbPos916Gain = new TextBox();
+            this.tbPos916Chan = new TextBox();
+            this.btnPos916 = new Button();
+            this.btnADC = new Button();
+            this.groupBox8 = new GroupBox();
+            this.cbC1 = new CheckBox();
+            this.cbC2E1 = new CheckBox();
+            this.cbE2 = new CheckBox();
+            this.btnGround = new Button();
+            this.btnBUTreset = new Button();
+            this.btnReset = new Button();
+            this.groupBox9 = new GroupBox();
+            this.tbTrigPullvolt = new TextBox();
+            this.btnTrigPullvolt = new Button();
+            this.tbBUTStatVolt = new TextBox();
+            this.btnBUTStatVolt = new Button();
+            this.tbBUTDIGVolt = new TextBox();
+            this.btnBUTDIGVolt = new Button();
+            this.tbBUTVE = new TextBox();
+            this.cbBUTV = new CheckBox();
+            this.groupBox10 = new GroupBox();
+            this.tbDAC = new TextBox();
+            this.btnDAC1 = new Button();
+            this.btnDAC2 = new Button();
             this.FormUpdateTimer = new System.Windows.Forms.Timer(this.components);
             this.inbuffUPDATE = new System.Windows.Forms.Timer(this.components);
             this.ReadWriteThread = new System.ComponentModel.BackgroundWorker();
@@ -109,6 +152,12 @@ namespace USB_to_PC_Test_Card
             this.groupBox3.SuspendLayout();
             this.groupBox4.SuspendLayout();
             this.gbOptions.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.groupBox7.SuspendLayout();
+            this.groupBox8.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
             this.SuspendLayout();
             // groupBox1
             this.groupBox1.Controls.Add(this.StatusBox_txtbx);
@@ -520,6 +569,245 @@ namespace USB_to_PC_Test_Card
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(936, 20);
             this.label1.Text = "";
+            // groupBox5
+            this.groupBox5.Controls.Add(this.tbCustCMD);
+            this.groupBox5.Controls.Add(this.btnSendCMD);
+            this.groupBox5.Controls.Add(this.cbCustCMDlist);
+            this.groupBox5.Controls.Add(this.btnSendCMDlist);
+            this.groupBox5.Location = new System.Drawing.Point(12, 448);
+            this.groupBox5.Name = "groupBox5";
+            this.groupBox5.Size = new System.Drawing.Size(310, 110);
+            this.groupBox5.Text = "Custom command (hex)";
+            this.tbCustCMD.Location = new System.Drawing.Point(10, 22);
+            this.tbCustCMD.Name = "tbCustCMD";
+            this.tbCustCMD.Size = new System.Drawing.Size(190, 20);
+            this.btnSendCMD.Location = new System.Drawing.Point(210, 20);
+            this.btnSendCMD.Name = "btnSendCMD";
+            this.btnSendCMD.Size = new System.Drawing.Size(90, 25);
+            this.btnSendCMD.Text = "Send";
+            this.btnSendCMD.Click += new System.EventHandler(this.btnSendCMD_Click);
+            this.cbCustCMDlist.Location = new System.Drawing.Point(10, 54);
+            this.cbCustCMDlist.Name = "cbCustCMDlist";
+            this.cbCustCMDlist.Size = new System.Drawing.Size(190, 21);
+            this.cbCustCMDlist.Items.AddRange(new object[] {
+            "F0 FF",
+            "F0 00",
+            "60",
+            "61",
+            "A3",
+            "70 01",
+            "70 00",
+            "71 01",
+            "71 00",
+            "B0 00",
+            "C0 01",
+            "C0 00",
+            "C1 01",
+            "C1 00",
+            "C2 01",
+            "C2 00"});
+            this.btnSendCMDlist.Location = new System.Drawing.Point(210, 52);
+            this.btnSendCMDlist.Name = "btnSendCMDlist";
+            this.btnSendCMDlist.Size = new System.Drawing.Size(90, 25);
+            this.btnSendCMDlist.Text = "Send";
+            this.btnSendCMDlist.Click += new System.EventHandler(this.btnSendCMDlist_Click);
+            // groupBox6
+            this.groupBox6.Controls.Add(this.tbFreq);
+            this.groupBox6.Controls.Add(this.tbDuty);
+            this.groupBox6.Controls.Add(this.btnHVPWM);
+            this.groupBox6.Controls.Add(this.btnTempPWM);
+            this.groupBox6.Controls.Add(this.cbHVPWM);
+            this.groupBox6.Controls.Add(this.cbTempPWM);
+            this.groupBox6.Location = new System.Drawing.Point(330, 448);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(310, 110);
+            this.groupBox6.Text = "PWM: frequency, duty (hex)";
+            this.tbFreq.Location = new System.Drawing.Point(10, 22);
+            this.tbFreq.Name = "tbFreq";
+            this.tbFreq.Size = new System.Drawing.Size(85, 20);
+            this.tbDuty.Location = new System.Drawing.Point(100, 22);
+            this.tbDuty.Name = "tbDuty";
+            this.tbDuty.Size = new System.Drawing.Size(85, 20);
+            this.btnHVPWM.Location = new System.Drawing.Point(195, 20);
+            this.btnHVPWM.Name = "btnHVPWM";
+            this.btnHVPWM.Size = new System.Drawing.Size(105, 25);
+            this.btnHVPWM.Text = "Set HV PWM";
+            this.btnHVPWM.Click += new System.EventHandler(this.btnHVPWM_Click);
+            this.btnTempPWM.Location = new System.Drawing.Point(195, 52);
+            this.btnTempPWM.Name = "btnTempPWM";
+            this.btnTempPWM.Size = new System.Drawing.Size(105, 25);
+            this.btnTempPWM.Text = "Set Temp PWM";
+            this.btnTempPWM.Click += new System.EventHandler(this.btnTempPWM_Click);
+            this.cbHVPWM.Location = new System.Drawing.Point(10, 54);
+            this.cbHVPWM.Name = "cbHVPWM";
+            this.cbHVPWM.Size = new System.Drawing.Size(175, 20);
+            this.cbHVPWM.Text = "HV PWM on";
+            this.cbHVPWM.CheckedChanged += new System.EventHandler(this.cbHVPWM_CheckedChanged);
+            this.cbTempPWM.Location = new System.Drawing.Point(10, 80);
+            this.cbTempPWM.Name = "cbTempPWM";
+            this.cbTempPWM.Size = new System.Drawing.Size(175, 20);
+            this.cbTempPWM.Text = "Temp PWM on";
+            this.cbTempPWM.CheckedChanged += new System.EventHandler(this.cbTempPWM_CheckedChanged);
+            // groupBox7
+            this.groupBox7.Controls.Add(this.tbNeg18Gain);
+            this.groupBox7.Controls.Add(this.tbNeg18Chan);
+            this.groupBox7.Controls.Add(this.btnNeg18);
+            this.groupBox7.Controls.Add(this.tbPos18Gain);
+            this.groupBox7.Controls.Add(this.tbPos18Chan);
+            this.groupBox7.Controls.Add(this.btnPos18);
+            this.groupBox7.Controls.Add(this.tbPos916Gain);
+            this.groupBox7.Controls.Add(this.tbPos916Chan);
+            this.groupBox7.Controls.Add(this.btnPos916);
+            this.groupBox7.Controls.Add(this.btnADC);
+            this.groupBox7.Location = new System.Drawing.Point(648, 448);
+            this.groupBox7.Name = "groupBox7";
+            this.groupBox7.Size = new System.Drawing.Size(320, 110);
+            this.groupBox7.Text = "ADC: gain, channel (hex)";
+            this.tbNeg18Gain.Location = new System.Drawing.Point(10, 22);
+            this.tbNeg18Gain.Name = "tbNeg18Gain";
+            this.tbNeg18Gain.Size = new System.Drawing.Size(45, 20);
+            this.tbNeg18Chan.Location = new System.Drawing.Point(60, 22);
+            this.tbNeg18Chan.Name = "tbNeg18Chan";
+            this.tbNeg18Chan.Size = new System.Drawing.Size(45, 20);
+            this.btnNeg18.Location = new System.Drawing.Point(110, 20);
+            this.btnNeg18.Name = "btnNeg18";
+            this.btnNeg18.Size = new System.Drawing.Size(90, 25);
+            this.btnNeg18.Text = "A0: -18";
+            this.btnNeg18.Click += new System.EventHandler(this.btnNeg18_Click);
+            this.tbPos18Gain.Location = new System.Drawing.Point(10, 50);
+            this.tbPos18Gain.Name = "tbPos18Gain";
+            this.tbPos18Gain.Size = new System.Drawing.Size(45, 20);
+            this.tbPos18Chan.Location = new System.Drawing.Point(60, 50);
+            this.tbPos18Chan.Name = "tbPos18Chan";
+            this.tbPos18Chan.Size = new System.Drawing.Size(45, 20);
+            this.btnPos18.Location = new System.Drawing.Point(110, 48);
+            this.btnPos18.Name = "btnPos18";
+            this.btnPos18.Size = new System.Drawing.Size(90, 25);
+            this.btnPos18.Text = "A1: +18";
+            this.btnPos18.Click += new System.EventHandler(this.btnPos18_Click);
+            this.tbPos916Gain.Location = new System.Drawing.Point(10, 78);
+            this.tbPos916Gain.Name = "tbPos916Gain";
+            this.tbPos916Gain.Size = new System.Drawing.Size(45, 20);
+            this.tbPos916Chan.Location = new System.Drawing.Point(60, 78);
+            this.tbPos916Chan.Name = "tbPos916Chan";
+            this.tbPos916Chan.Size = new System.Drawing.Size(45, 20);
+            this.btnPos916.Location = new System.Drawing.Point(110, 76);
+            this.btnPos916.Name = "btnPos916";
+            this.btnPos916.Size = new System.Drawing.Size(90, 25);
+            this.btnPos916.Text = "A2: +9/16";
+            this.btnPos916.Click += new System.EventHandler(this.btnPos916_Click);
+            this.btnADC.Location = new System.Drawing.Point(215, 20);
+            this.btnADC.Name = "btnADC";
+            this.btnADC.Size = new System.Drawing.Size(95, 25);
+            this.btnADC.Text = "A3: read";
+            this.btnADC.Click += new System.EventHandler(this.btnADC_Click);
+            // groupBox8
+            this.groupBox8.Controls.Add(this.cbC1);
+            this.groupBox8.Controls.Add(this.cbC2E1);
+            this.groupBox8.Controls.Add(this.cbE2);
+            this.groupBox8.Controls.Add(this.btnGround);
+            this.groupBox8.Controls.Add(this.btnBUTreset);
+            this.groupBox8.Controls.Add(this.btnReset);
+            this.groupBox8.Location = new System.Drawing.Point(12, 566);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.Size = new System.Drawing.Size(310, 90);
+            this.groupBox8.Text = "Outputs and resets";
+            this.cbC1.Location = new System.Drawing.Point(10, 22);
+            this.cbC1.Name = "cbC1";
+            this.cbC1.Size = new System.Drawing.Size(70, 20);
+            this.cbC1.Text = "C1";
+            this.cbC1.CheckedChanged += new System.EventHandler(this.cbC1_CheckedChanged);
+            this.cbC2E1.Location = new System.Drawing.Point(85, 22);
+            this.cbC2E1.Name = "cbC2E1";
+            this.cbC2E1.Size = new System.Drawing.Size(70, 20);
+            this.cbC2E1.Text = "C2/E1";
+            this.cbC2E1.CheckedChanged += new System.EventHandler(this.cbC2E1_CheckedChanged);
+            this.cbE2.Location = new System.Drawing.Point(160, 22);
+            this.cbE2.Name = "cbE2";
+            this.cbE2.Size = new System.Drawing.Size(70, 20);
+            this.cbE2.Text = "E2";
+            this.cbE2.CheckedChanged += new System.EventHandler(this.cbE2_CheckedChanged);
+            this.btnGround.Location = new System.Drawing.Point(10, 52);
+            this.btnGround.Name = "btnGround";
+            this.btnGround.Size = new System.Drawing.Size(90, 25);
+            this.btnGround.Text = "Ground";
+            this.btnGround.Click += new System.EventHandler(this.btnGround_Click);
+            this.btnBUTreset.Location = new System.Drawing.Point(105, 52);
+            this.btnBUTreset.Name = "btnBUTreset";
+            this.btnBUTreset.Size = new System.Drawing.Size(90, 25);
+            this.btnBUTreset.Text = "BUT reset";
+            this.btnBUTreset.Click += new System.EventHandler(this.btnBUTreset_Click);
+            this.btnReset.Location = new System.Drawing.Point(200, 52);
+            this.btnReset.Name = "btnReset";
+            this.btnReset.Size = new System.Drawing.Size(90, 25);
+            this.btnReset.Text = "Reset";
+            this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
+            // groupBox9
+            this.groupBox9.Controls.Add(this.tbTrigPullvolt);
+            this.groupBox9.Controls.Add(this.btnTrigPullvolt);
+            this.groupBox9.Controls.Add(this.tbBUTStatVolt);
+            this.groupBox9.Controls.Add(this.btnBUTStatVolt);
+            this.groupBox9.Controls.Add(this.tbBUTDIGVolt);
+            this.groupBox9.Controls.Add(this.btnBUTDIGVolt);
+            this.groupBox9.Controls.Add(this.tbBUTVE);
+            this.groupBox9.Controls.Add(this.cbBUTV);
+            this.groupBox9.Location = new System.Drawing.Point(330, 566);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(310, 135);
+            this.groupBox9.Text = "Voltages (hex)";
+            this.tbTrigPullvolt.Location = new System.Drawing.Point(10, 22);
+            this.tbTrigPullvolt.Name = "tbTrigPullvolt";
+            this.tbTrigPullvolt.Size = new System.Drawing.Size(120, 20);
+            this.btnTrigPullvolt.Location = new System.Drawing.Point(140, 20);
+            this.btnTrigPullvolt.Name = "btnTrigPullvolt";
+            this.btnTrigPullvolt.Size = new System.Drawing.Size(160, 25);
+            this.btnTrigPullvolt.Text = "90: trigger pull-up";
+            this.btnTrigPullvolt.Click += new System.EventHandler(this.btnTrigPullvolt_Click);
+            this.tbBUTStatVolt.Location = new System.Drawing.Point(10, 50);
+            this.tbBUTStatVolt.Name = "tbBUTStatVolt";
+            this.tbBUTStatVolt.Size = new System.Drawing.Size(120, 20);
+            this.btnBUTStatVolt.Location = new System.Drawing.Point(140, 48);
+            this.btnBUTStatVolt.Name = "btnBUTStatVolt";
+            this.btnBUTStatVolt.Size = new System.Drawing.Size(160, 25);
+            this.btnBUTStatVolt.Text = "91: BUT static";
+            this.btnBUTStatVolt.Click += new System.EventHandler(this.btnBUTStatVolt_Click);
+            this.tbBUTDIGVolt.Location = new System.Drawing.Point(10, 78);
+            this.tbBUTDIGVolt.Name = "tbBUTDIGVolt";
+            this.tbBUTDIGVolt.Size = new System.Drawing.Size(120, 20);
+            this.btnBUTDIGVolt.Location = new System.Drawing.Point(140, 76);
+            this.btnBUTDIGVolt.Name = "btnBUTDIGVolt";
+            this.btnBUTDIGVolt.Size = new System.Drawing.Size(160, 25);
+            this.btnBUTDIGVolt.Text = "92: BUT digital";
+            this.btnBUTDIGVolt.Click += new System.EventHandler(this.btnBUTDIGVolt_Click);
+            this.tbBUTVE.Location = new System.Drawing.Point(10, 106);
+            this.tbBUTVE.Name = "tbBUTVE";
+            this.tbBUTVE.Size = new System.Drawing.Size(120, 20);
+            this.cbBUTV.Location = new System.Drawing.Point(140, 106);
+            this.cbBUTV.Name = "cbBUTV";
+            this.cbBUTV.Size = new System.Drawing.Size(160, 20);
+            this.cbBUTV.Text = "B0: BUT voltage on";
+            this.cbBUTV.CheckedChanged += new System.EventHandler(this.cbBUTV_CheckedChanged);
+            // groupBox10
+            this.groupBox10.Controls.Add(this.tbDAC);
+            this.groupBox10.Controls.Add(this.btnDAC1);
+            this.groupBox10.Controls.Add(this.btnDAC2);
+            this.groupBox10.Location = new System.Drawing.Point(648, 566);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(320, 60);
+            this.groupBox10.Text = "DAC (hex)";
+            this.tbDAC.Location = new System.Drawing.Point(10, 22);
+            this.tbDAC.Name = "tbDAC";
+            this.tbDAC.Size = new System.Drawing.Size(100, 20);
+            this.btnDAC1.Location = new System.Drawing.Point(120, 20);
+            this.btnDAC1.Name = "btnDAC1";
+            this.btnDAC1.Size = new System.Drawing.Size(90, 25);
+            this.btnDAC1.Text = "D0: DAC 1";
+            this.btnDAC1.Click += new System.EventHandler(this.btnDAC1_Click);
+            this.btnDAC2.Location = new System.Drawing.Point(215, 20);
+            this.btnDAC2.Name = "btnDAC2";
+            this.btnDAC2.Size = new System.Drawing.Size(90, 25);
+            this.btnDAC2.Text = "D1: DAC 2";
+            this.btnDAC2.Click += new System.EventHandler(this.btnDAC2_Click);
             // 
             // FormUpdateTimer
             // 
@@ -542,6 +830,12 @@ namespace USB_to_PC_Test_Card
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox4);
+            this.Controls.Add(this.groupBox5);
+            this.Controls.Add(this.groupBox6);
+            this.Controls.Add(this.groupBox7);
+            this.Controls.Add(this.groupBox8);
+            this.Controls.Add(this.groupBox9);
+            this.Controls.Add(this.groupBox10);
             this.Name = "Index";
             this.Text = "USB to PC Test Card";
             this.groupBox1.ResumeLayout(false);
@@ -549,6 +843,12 @@ namespace USB_to_PC_Test_Card
             this.groupBox3.ResumeLayout(false);
             this.groupBox4.ResumeLayout(false);
             this.gbOptions.ResumeLayout(false);
+            this.groupBox5.ResumeLayout(false);
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox7.ResumeLayout(false);
+            this.groupBox8.ResumeLayout(false);
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox10.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -629,6 +929,49 @@ namespace USB_to_PC_Test_Card
         private RadioButton rbOneShot;
         private TextBox repeatValue;
         private Label label1;
+        private GroupBox groupBox5;
+        private TextBox tbCustCMD;
+        private Button btnSendCMD;
+        private ComboBox cbCustCMDlist;
+        private Button btnSendCMDlist;
+        private GroupBox groupBox6;
+        private TextBox tbFreq;
+        private TextBox tbDuty;
+        private Button btnHVPWM;
+        private Button btnTempPWM;
+        private CheckBox cbHVPWM;
+        private CheckBox cbTempPWM;
+        private GroupBox groupBox7;
+        private TextBox tbNeg18Gain;
+        private TextBox tbNeg18Chan;
+        private Button btnNeg18;
+        private TextBox tbPos18Gain;
+        private TextBox tbPos18Chan;
+        private Button btnPos18;
+        private TextBox tbPos916Gain;
+        private TextBox tbPos916Chan;
+        private Button btnPos916;
+        private Button btnADC;
+        private GroupBox groupBox8;
+        private CheckBox cbC1;
+        private CheckBox cbC2E1;
+        private CheckBox cbE2;
+        private Button btnGround;
+        private Button btnBUTreset;
+        private Button btnReset;
+        private GroupBox groupBox9;
+        private TextBox tbTrigPullvolt;
+        private Button btnTrigPullvolt;
+        private TextBox tbBUTStatVolt;
+        private Button btnBUTStatVolt;
+        private TextBox tbBUTDIGVolt;
+        private Button btnBUTDIGVolt;
+        private TextBox tbBUTVE;
+        private CheckBox cbBUTV;
+        private GroupBox groupBox10;
+        private TextBox tbDAC;
+        private Button btnDAC1;
+        private Button btnDAC2;
         private System.Windows.Forms.Timer FormUpdateTimer;
         private System.Windows.Forms.Timer inbuffUPDATE;
         private System.ComponentModel.BackgroundWorker ReadWriteThread;
@@ -1126,6 +1469,174 @@ namespace USB_to_PC_Test_Card
         private void knobControl1_ValueChanged(object sender, EventArgs e)
         {
             TempResSel = true;
+        }
+
+        private void btnSendCMD_Click(object sender, EventArgs e)
+        {
+            custCMD = tbCustCMD.Text;
+            sendCMD = true;
+        }
+
+        private void btnSendCMDlist_Click(object sender, EventArgs e)
+        {
+            custCMDlistStr = cbCustCMDlist.Text;
+            custCMDlist = true;
+        }
+
+        private void btnHVPWM_Click(object sender, EventArgs e)
+        {
+            FreqDutyCMD = tbFreq.Text + " " + tbDuty.Text;
+            HVVPWM = true;
+        }
+
+        private void btnTempPWM_Click(object sender, EventArgs e)
+        {
+            FreqDutyCMD = tbFreq.Text + " " + tbDuty.Text;
+            TempPWM = true;
+        }
+
+        private void cbHVPWM_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cbHVPWM.Checked == true)
+            {
+                HVPWME = true;
+            }
+            else
+            {
+                HVPWMD = true;
+            }
+        }
+
+        private void cbTempPWM_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cbTempPWM.Checked == true)
+            {
+                TempPWME = true;
+            }
+            else
+            {
+                TempPWMD = true;
+            }
+        }
+
+        private void btnADC_Click(object sender, EventArgs e)
+        {
+            ADCC = true;
+        }
+
+        private void btnNeg18_Click(object sender, EventArgs e)
+        {
+            Neg18Gain = tbNeg18Gain.Text;
+            Neg18Chan = tbNeg18Chan.Text;
+            Neg18 = true;
+        }
+
+        private void btnPos18_Click(object sender, EventArgs e)
+        {
+            Pos18Gain = tbPos18Gain.Text;
+            Pos18Chan = tbPos18Chan.Text;
+            Pos18 = true;
+        }
+
+        private void btnPos916_Click(object sender, EventArgs e)
+        {
+            Pos916Gain = tbPos916Gain.Text;
+            Pos916Chan = tbPos916Chan.Text;
+            Pos916 = true;
+        }
+
+        private void cbC1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cbC1.Checked == true)
+            {
+                C1on = true;
+            }
+            else
+            {
+                C1off = true;
+            }
+        }
+
+        private void cbC2E1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cbC2E1.Checked == true)
+            {
+                C2E1on = true;
+            }
+            else
+            {
+                C2E1off = true;
+            }
+        }
+
+        private void cbE2_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cbE2.Checked == true)
+            {
+                E2on = true;
+            }
+            else
+            {
+                E2off = true;
+            }
+        }
+
+        private void btnGround_Click(object sender, EventArgs e)
+        {
+            GroundE = true;
+        }
+
+        private void btnBUTreset_Click(object sender, EventArgs e)
+        {
+            BUTreset = true;
+        }
+
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            Reset = true;
+        }
+
+        private void btnTrigPullvolt_Click(object sender, EventArgs e)
+        {
+            TrigPullvolt = tbTrigPullvolt.Text;
+            TPUV = true;
+        }
+
+        private void btnBUTStatVolt_Click(object sender, EventArgs e)
+        {
+            BUTStatVolt = tbBUTStatVolt.Text;
+            BUTSPV = true;
+        }
+
+        private void btnBUTDIGVolt_Click(object sender, EventArgs e)
+        {
+            BUTDIGVolt = tbBUTDIGVolt.Text;
+            BUTINPV = true;
+        }
+
+        private void cbBUTV_CheckedChanged(object sender, EventArgs e)
+        {
+            if (cbBUTV.Checked == true)
+            {
+                BUTVESvoltage = tbBUTVE.Text;
+                BUTVE = true;
+            }
+            else
+            {
+                BUTVD = true;
+            }
+        }
+
+        private void btnDAC1_Click(object sender, EventArgs e)
+        {
+            DAChex = tbDAC.Text;
+            DACVolSet1 = true;
+        }
+
+        private void btnDAC2_Click(object sender, EventArgs e)
+        {
+            DAChex = tbDAC.Text;
+            DACVolSet2 = true;
         }
     }
 }

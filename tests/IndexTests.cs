@@ -236,6 +236,117 @@ namespace USB_to_PC_Test_Card.Tests
             Assert.That(Find<Label>("label1").Text, Is.EqualTo("FF FF"));
         }
 
+        // Job 7
+        [Test]
+        public void SendsCustomCommands()
+        {
+            Start();
+            Type("tbCustCMD", "C1 01");
+            Click("btnSendCMD");
+            Sent("00 C1 01");
+            Find<ComboBox>("cbCustCMDlist").Text = "71 01";
+            Click("btnSendCMDlist");
+            Sent("00 71 01");
+        }
+
+        // Job 8
+        [Test]
+        public void SetsThePwm()
+        {
+            Start();
+            Type("tbFreq", "0F FF");
+            Type("tbDuty", "80");
+            Click("btnHVPWM");
+            Sent("00 79 0F FF 80");
+            Click("btnTempPWM");
+            Sent("00 78 0F FF 80");
+            Check("cbHVPWM", true);
+            Sent("00 71 01");
+            Check("cbHVPWM", false);
+            Sent("00 71 00");
+            Check("cbTempPWM", true);
+            Sent("00 70 01");
+        }
+
+        // Job 9
+        [Test]
+        public void ReadsTheAdcChannels()
+        {
+            Start();
+            Click("btnADC");
+            Sent("00 A3");
+            Type("tbNeg18Gain", "02");
+            Type("tbNeg18Chan", "01");
+            Click("btnNeg18");
+            Sent("00 A0 02 01");
+            Type("tbPos18Gain", "03");
+            Type("tbPos18Chan", "04");
+            Click("btnPos18");
+            Sent("00 A1 03 04");
+            Type("tbPos916Gain", "05");
+            Type("tbPos916Chan", "06");
+            Click("btnPos916");
+            Sent("00 A2 05 06");
+        }
+
+        // Job 10
+        [Test]
+        public void SetsOutputsAndResets()
+        {
+            Start();
+            Check("cbC1", true);
+            Sent("00 C0 01");
+            Check("cbC1", false);
+            Sent("00 C0 00");
+            Check("cbC2E1", true);
+            Sent("00 C1 01");
+            Check("cbE2", true);
+            Sent("00 C2 01");
+            Click("btnBUTreset");
+            Sent("00 60");
+            Click("btnReset");
+            Sent("00 61");
+            int before = Reports().Length;
+            Click("btnGround");
+            WaitFor(() => Reports().Length == before + 1);
+        }
+
+        // Job 11
+        [Test]
+        public void SetsTheVoltages()
+        {
+            Start();
+            Type("tbTrigPullvolt", "0C 80");
+            Click("btnTrigPullvolt");
+            Sent("00 90 0C 80");
+            Type("tbBUTStatVolt", "0B 00");
+            Click("btnBUTStatVolt");
+            Sent("00 91 0B 00");
+            Type("tbBUTDIGVolt", "03 30");
+            Click("btnBUTDIGVolt");
+            Sent("00 92 03 30");
+            Type("tbBUTVE", "0A 00");
+            Check("cbBUTV", true);
+            Sent("00 B0 01 0A 00");
+            Check("cbBUTV", false);
+            Sent("00 B0 00");
+        }
+
+        // Job 12, first with the box left empty
+        [Test]
+        public void SetsTheDac()
+        {
+            Start();
+            Click("btnDAC1");
+            Pump(300);
+            Assert.That(Reports(), Is.Empty);
+            Type("tbDAC", "0F FF");
+            Click("btnDAC1");
+            Sent("00 D0 0F FF");
+            Click("btnDAC2");
+            Sent("00 D1 0F FF");
+        }
+
         // Job 13
         [Test]
         public void TurningTheKnobSelectsTheResistance()
