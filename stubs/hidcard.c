@@ -20,7 +20,7 @@ typedef int32_t BOOL;
 
 static const char hardware_id[] = "USB\\VID_04D8&PID_003F";
 static const char device_path[] = "\\\\?\\hid#vid_04d8&pid_003f#testcard#{4d1e55b2-f16f-11cf-88cb-001111000030}";
-static int device_info_set;
+static int device_info_set, notification;
 static int status_asked;
 static intptr_t next_handle = 0x4C1D0000;
 
@@ -95,7 +95,7 @@ BOOL SetupDiGetDeviceInterfaceDetail(void *set, void *interface_data, uint8_t *d
 void *RegisterDeviceNotification(void *recipient, void *filter, uint32_t flags)
 {
     ok();
-    return filter;
+    return &notification;
 }
 
 void *CreateFile(const uint16_t *name, uint32_t access_mask, uint32_t share, void *security,
