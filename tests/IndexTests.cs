@@ -212,6 +212,7 @@ namespace USB_to_PC_Test_Card.Tests
             Start();
             Find<ComboBox>("cbPresetSelect").SelectedIndex = 0;
             WaitFor(() => Reports().Length == 1);
+            Assert.That(Reports()[0], Is.EqualTo("00" + string.Concat(Enumerable.Repeat(" FF", 64))));
             Check("cbTrig2", true);
             Type("t1Trig2", "1");
             Type("t2Trig2", "99");
