@@ -237,11 +237,13 @@ namespace USB_to_PC_Test_Card.Tests
             Assert.That(Find<Label>("label1").Text, Is.EqualTo("FF FF"));
         }
 
-        // Job 7
+        // Job 7, after a command that does not parse
         [Test]
         public void SendsCustomCommands()
         {
             Start();
+            Find<ComboBox>("cbCustCMDlist").Text = "G1";
+            Click("btnSendCMDlist");
             Type("tbCustCMD", "C1 01");
             Click("btnSendCMD");
             Sent("00 C1 01");
