@@ -1111,14 +1111,15 @@ namespace USB_to_PC_Test_Card
                     //repeat trigger
                     if (rbRepeat.Checked == true)
                     {
-                        t1HexTrig1_repeat = repeatHex + " " + t1HexTrig1 + " " + t2HexTrig1 + " " + t3HexTrig1 + " " + t4HexTrig1;
-                        t2HexTrig1_repeat = repeatHex + " " + t1HexTrig2 + " " + t2HexTrig2 + " " + t3HexTrig2 + " " + t4HexTrig2;
-                        t3HexTrig1_repeat = repeatHex + " " + t1HexTrig3 + " " + t2HexTrig3 + " " + t3HexTrig3 + " " + t4HexTrig3;
-                        t4HexTrig1_repeat = repeatHex + " " + t1HexTrig4 + " " + t2HexTrig4 + " " + t3HexTrig4 + " " + t4HexTrig4;
-                        t1HexTrig2_repeat = repeatHex + " " + t1HexTrig5 + " " + t2HexTrig5 + " " + t3HexTrig5 + " " + t4HexTrig5;
-                        t2HexTrig2_repeat = repeatHex + " " + t1HexTrig6 + " " + t2HexTrig6 + " " + t3HexTrig6 + " " + t4HexTrig6;
-                        t3HexTrig2_repeat = repeatHex + " " + t1HexTrig7 + " " + t2HexTrig7 + " " + t3HexTrig7 + " " + t4HexTrig7;
-                        t4HexTrig2_repeat = repeatHex + " " + t1HexTrig8 + " " + t2HexTrig8 + " " + t3HexTrig8 + " " + t4HexTrig8;
+                        // hexN.Substring(5) is " " and trigger N's four times, FF for a trigger left unchecked
+                        t1HexTrig1_repeat = repeatHex + hex1.Substring(5);
+                        t2HexTrig1_repeat = repeatHex + hex2.Substring(5);
+                        t3HexTrig1_repeat = repeatHex + hex3.Substring(5);
+                        t4HexTrig1_repeat = repeatHex + hex4.Substring(5);
+                        t1HexTrig2_repeat = repeatHex + hex5.Substring(5);
+                        t2HexTrig2_repeat = repeatHex + hex6.Substring(5);
+                        t3HexTrig2_repeat = repeatHex + hex7.Substring(5);
+                        t4HexTrig2_repeat = repeatHex + hex8.Substring(5);
 
 
                         setTrigs("FF", t1HexTrig1_repeat, t2HexTrig1_repeat, t3HexTrig1_repeat, t4HexTrig1_repeat, t1HexTrig2_repeat, t2HexTrig2_repeat, t3HexTrig2_repeat, t4HexTrig2_repeat);

@@ -229,9 +229,11 @@ namespace USB_to_PC_Test_Card.Tests
             Find<RadioButton>("rbRepeat").Checked = true;
             Type("repeatValue", "300");
             Assert.That(Find<Label>("label1").Text, Is.EqualTo("01 2C"));
+            Check("cbTrig1", true);
             Type("t1Trig1", "10");
+            Type("t1Trig2", "5");
             Click("button12");
-            Sent("00 40 FF 01 2C 0A FF FF FF 01 2C FF");
+            Sent("00 40 FF 01 2C 0A FF FF FF 01 2C FF FF FF FF");
             Type("repeatValue", "70000");
             Assert.That(Find<TextBox>("repeatValue").Text, Is.EqualTo("65535"));
             Assert.That(Find<Label>("label1").Text, Is.EqualTo("FF FF"));
