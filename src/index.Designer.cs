@@ -1320,6 +1320,11 @@ namespace USB_to_PC_Test_Card
             {
 
             }
+            //too long to parse, so over max repeat too
+            catch (OverflowException)
+            {
+                repeatValue.Text = "65535";
+            }
         }
 
         private void repeatValue_KeyPress(object sender, KeyPressEventArgs e)

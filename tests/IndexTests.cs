@@ -237,6 +237,8 @@ namespace USB_to_PC_Test_Card.Tests
             Type("repeatValue", "70000");
             Assert.That(Find<TextBox>("repeatValue").Text, Is.EqualTo("65535"));
             Assert.That(Find<Label>("label1").Text, Is.EqualTo("FF FF"));
+            Type("repeatValue", "99999999999");
+            Assert.That(Find<TextBox>("repeatValue").Text, Is.EqualTo("65535"));
         }
 
         // Job 7, after a command that does not parse
