@@ -978,7 +978,6 @@ namespace USB_to_PC_Test_Card
 
         private void button12_Click(object sender, EventArgs e)
         {
-            bool checkIt = true;
 
 
             //repeat trigger
@@ -1018,7 +1017,7 @@ namespace USB_to_PC_Test_Card
                     {
                         hex1 = "00 00 FF FF FF FF";
                     }
-                    else if (cbTrig1.Checked == checkIt)
+                    else if (cbTrig1.Checked == true)
                     {
 
                         hex1 = "00 00 " + t1HexTrig1 + " " + t2HexTrig1 + " " + t3HexTrig1 + " " + t4HexTrig1;
@@ -1030,7 +1029,7 @@ namespace USB_to_PC_Test_Card
                         hex2 = "00 00 FF FF FF FF";
                     }
 
-                   else if (cbTrig2.Checked == checkIt)
+                   else if (cbTrig2.Checked == true)
                     {
                         hex2 = "00 00 " + t1HexTrig2 + " " + t2HexTrig2 + " " + t3HexTrig2 + " " + t4HexTrig2;
 
@@ -1042,7 +1041,7 @@ namespace USB_to_PC_Test_Card
                         hex3 = "00 00 FF FF FF FF";
                     }
 
-                    else if (cbTrig3.Checked == checkIt)
+                    else if (cbTrig3.Checked == true)
                     {
                         hex3 = "00 00 " + t1HexTrig3 + " " + t2HexTrig3 + " " + t3HexTrig3 + " " + t4HexTrig3;
 
@@ -1054,7 +1053,7 @@ namespace USB_to_PC_Test_Card
                         hex4 = "00 00 FF FF FF FF";
 
                     }
-                  else if (cbTrig4.Checked == checkIt)
+                  else if (cbTrig4.Checked == true)
                     {
                         hex4 = "00 00 " + t1HexTrig4 + " " + t2HexTrig4 + " " + t3HexTrig4 + " " + t4HexTrig4;
 
@@ -1066,7 +1065,7 @@ namespace USB_to_PC_Test_Card
                         hex5 = "00 00 FF FF FF FF";
 
                     }
-                  else if (cbTrig5.Checked == checkIt)
+                  else if (cbTrig5.Checked == true)
                     {
                         hex5 = "00 00 " + t1HexTrig5 + " " + t2HexTrig5 + " " + t3HexTrig5 + " " + t4HexTrig5;
 
@@ -1078,7 +1077,7 @@ namespace USB_to_PC_Test_Card
                         hex6 = "00 00 FF FF FF FF";
 
                     }
-                  else if (cbTrig6.Checked == checkIt)
+                  else if (cbTrig6.Checked == true)
                     {
                         hex6 = "00 00 " + t1HexTrig6 + " " + t2HexTrig6 + " " + t3HexTrig6 + " " + t4HexTrig6;
 
@@ -1090,7 +1089,7 @@ namespace USB_to_PC_Test_Card
                         hex7 = "00 00 FF FF FF FF";
 
                     }
-                   else if (cbTrig7.Checked == checkIt)
+                   else if (cbTrig7.Checked == true)
                     {
                         hex7 = "00 00 " + t1HexTrig7 + " " + t2HexTrig7 + " " + t3HexTrig7 + " " + t4HexTrig7;
 
@@ -1102,7 +1101,7 @@ namespace USB_to_PC_Test_Card
                         hex8 = "00 00 FF FF FF FF";
 
                     }
-                   else if (cbTrig8.Checked == checkIt)
+                   else if (cbTrig8.Checked == true)
                     {
                         hex8 = "00 00 " + t1HexTrig8 + " " + t2HexTrig8 + " " + t3HexTrig8 + " " + t4HexTrig8;
 
@@ -1142,9 +1141,8 @@ namespace USB_to_PC_Test_Card
 
                     st1hex1 = "00 00 01 63 FF FF";
                     st1hex4 = "00 00 66 C7 FF FF";
-                    string runTestHex = "FF";
 
-                    setTrigs(runTestHex, st1hex1, hex2, hex3, st1hex4,hex5, hex6, hex7, hex8);
+                    setTrigs("FF", st1hex1, hex2, hex3, st1hex4,hex5, hex6, hex7, hex8);
                 break;
                 //test 2
                 case 2:
