@@ -981,15 +981,15 @@ namespace USB_to_PC_Test_Card
 
 
             //repeat trigger
-            string t1HexTrig1_repeat;
-            string t2HexTrig1_repeat;
-            string t3HexTrig1_repeat;
-            string t4HexTrig1_repeat;
+            string hex1_repeat;
+            string hex2_repeat;
+            string hex3_repeat;
+            string hex4_repeat;
 
-            string t1HexTrig2_repeat;
-            string t2HexTrig2_repeat;
-            string t3HexTrig2_repeat;
-            string t4HexTrig2_repeat;
+            string hex5_repeat;
+            string hex6_repeat;
+            string hex7_repeat;
+            string hex8_repeat;
 
 
 
@@ -1111,17 +1111,17 @@ namespace USB_to_PC_Test_Card
                     if (rbRepeat.Checked == true)
                     {
                         // hexN.Substring(5) is " " and trigger N's four times, FF for a trigger left unchecked
-                        t1HexTrig1_repeat = repeatHex + hex1.Substring(5);
-                        t2HexTrig1_repeat = repeatHex + hex2.Substring(5);
-                        t3HexTrig1_repeat = repeatHex + hex3.Substring(5);
-                        t4HexTrig1_repeat = repeatHex + hex4.Substring(5);
-                        t1HexTrig2_repeat = repeatHex + hex5.Substring(5);
-                        t2HexTrig2_repeat = repeatHex + hex6.Substring(5);
-                        t3HexTrig2_repeat = repeatHex + hex7.Substring(5);
-                        t4HexTrig2_repeat = repeatHex + hex8.Substring(5);
+                        hex1_repeat = repeatHex + hex1.Substring(5);
+                        hex2_repeat = repeatHex + hex2.Substring(5);
+                        hex3_repeat = repeatHex + hex3.Substring(5);
+                        hex4_repeat = repeatHex + hex4.Substring(5);
+                        hex5_repeat = repeatHex + hex5.Substring(5);
+                        hex6_repeat = repeatHex + hex6.Substring(5);
+                        hex7_repeat = repeatHex + hex7.Substring(5);
+                        hex8_repeat = repeatHex + hex8.Substring(5);
 
 
-                        setTrigs("FF", t1HexTrig1_repeat, t2HexTrig1_repeat, t3HexTrig1_repeat, t4HexTrig1_repeat, t1HexTrig2_repeat, t2HexTrig2_repeat, t3HexTrig2_repeat, t4HexTrig2_repeat);
+                        setTrigs("FF", hex1_repeat, hex2_repeat, hex3_repeat, hex4_repeat, hex5_repeat, hex6_repeat, hex7_repeat, hex8_repeat);
                     }
                     else if (rbContinuous.Checked == true)
                     {
