@@ -108,7 +108,6 @@ namespace USB_to_PC_Test_Card.Tests
             Find<CheckBox>(box).Checked = on;
         }
 
-        // Job 1
         [Test]
         public void FindsTheCardAtStart()
         {
@@ -141,7 +140,6 @@ namespace USB_to_PC_Test_Card.Tests
             Sent("00 F0 FF");
         }
 
-        // Job 2
         [Test]
         public void ReadsTheCard()
         {
@@ -170,7 +168,6 @@ namespace USB_to_PC_Test_Card.Tests
             Assert.That(colours(), Is.EqualTo("GGGRRRG"));
         }
 
-        // Job 3
         [Test]
         public void TogglesTheLeds()
         {
@@ -180,7 +177,6 @@ namespace USB_to_PC_Test_Card.Tests
             Sent("00 80");
         }
 
-        // Job 4
         [Test]
         public void StartsAndStops()
         {
@@ -196,7 +192,6 @@ namespace USB_to_PC_Test_Card.Tests
             Assert.That(Reports()[1], Does.StartWith("00 F0 FF "));
         }
 
-        // Job 5
         [Test]
         public void SelectsTheClock()
         {
@@ -205,7 +200,7 @@ namespace USB_to_PC_Test_Card.Tests
             Sent("00 F2 03");
         }
 
-        // Job 6, with an empty time giving FF
+        // With an empty time giving FF
         [Test]
         public void SetsTheBaseTriggers()
         {
@@ -241,7 +236,7 @@ namespace USB_to_PC_Test_Card.Tests
             Assert.That(Find<TextBox>("repeatValue").Text, Is.EqualTo("65535"));
         }
 
-        // Job 7, after a command that does not parse
+        // After a command that does not parse
         [Test]
         public void SendsCustomCommands()
         {
@@ -256,7 +251,6 @@ namespace USB_to_PC_Test_Card.Tests
             Sent("00 71 01");
         }
 
-        // Job 8
         [Test]
         public void SetsThePwm()
         {
@@ -275,7 +269,6 @@ namespace USB_to_PC_Test_Card.Tests
             Sent("00 70 01");
         }
 
-        // Job 9
         [Test]
         public void ReadsTheAdcChannels()
         {
@@ -296,7 +289,6 @@ namespace USB_to_PC_Test_Card.Tests
             Sent("00 A2 05 06");
         }
 
-        // Job 10
         [Test]
         public void SetsOutputsAndResets()
         {
@@ -318,7 +310,6 @@ namespace USB_to_PC_Test_Card.Tests
             WaitFor(() => Reports().Length == before + 1);
         }
 
-        // Job 11
         [Test]
         public void SetsTheVoltages()
         {
@@ -339,7 +330,7 @@ namespace USB_to_PC_Test_Card.Tests
             Sent("00 B0 00");
         }
 
-        // Job 12, first with the box left empty
+        // First with the box left empty
         [Test]
         public void SetsTheDac()
         {
@@ -354,7 +345,6 @@ namespace USB_to_PC_Test_Card.Tests
             Sent("00 D1 0F FF");
         }
 
-        // Job 13
         [Test]
         public void TurningTheKnobSelectsTheResistance()
         {
